@@ -45,5 +45,14 @@ namespace ColorRegionViewer
 		{
 			eColorBarsLoaded?.Invoke();
 		}
+
+		/// <summary>
+		/// Asks listeners to reload the lists they already hold and keep their scroll position and
+		/// selections.
+		/// </summary>
+		protected void FireColorBarsForceRefresh()
+		{
+			eColorBarsForceRefresh?.Invoke();
+		}
 	}
 }

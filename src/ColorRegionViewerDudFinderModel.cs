@@ -79,10 +79,11 @@ namespace ColorRegionViewer
 
 		public void UpdateMeasuredColorRegionObjects(ColorRegionWeightedObjectArrayList arrayObj)
 		{
-			if (m_measuredColorRegionObjects != null && m_measuredColorRegionObjects.GetArrayList() != null)
+			if (m_measuredColorRegionObjects != null && m_measuredColorRegionObjects != arrayObj && m_measuredColorRegionObjects.GetArrayList() != null)
 			{
 				// Clearing the old list also drops the search listener attached to it. This runs
-				// before the new list is stored.
+				// before the new list is stored, and only when it is another list: clearing the
+				// list handed in again would empty it.
 				m_measuredColorRegionObjects.GetArrayList().Clear();//this is required to remove the dud search event listener
 			}
 			m_measuredColorRegionObjects = arrayObj;

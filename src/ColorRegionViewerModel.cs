@@ -4,10 +4,11 @@ using ATSIICore.Inks;
 using AlraLio.ColorEnumerations;
 using AlraLio.UI.Scalable.Control.ColorRegion;
 using ColorBar;
+using ColorRegionViewer.ShiftToExpected;
 
 namespace ColorRegionViewer
 {
-	public class ColorRegionViewerModel : ColorBarRegionViewerModelBase
+	public class ColorRegionViewerModel : ColorBarRegionViewerModelBase, IShiftToExpectedUpdater
 	{
 		private readonly IColorCorrection m_colorCorrection;
 		private readonly IColorRegionViewerHelper m_helper;
@@ -36,6 +37,11 @@ namespace ColorRegionViewer
 			m_measuredColors = m_helper.ConvertMeasuredToColorRegionWeightedObjectArrayList(cbSegmentExpected, cbSegmentMeasured, cdExpectedPaper, m_expectedColors);
 
 			FireColorBarsLoaded();
+		}
+
+		public void OnShiftToExpectedSaved()
+		{
+			FireColorBarsForceRefresh();
 		}
 	}
 }

@@ -5,15 +5,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ATSIICore;
-using XRite.UI;
-using XRite.UI.Scalable.Control;
-using XRite.UI.Scalable.Control.ColorRegion;
-using XRite.UI.SeriesHolder;
-using XRite.UI.SeriesHolder.UI;
+using AlraLio.UI;
+using AlraLio.UI.Scalable.Control;
+using AlraLio.UI.Scalable.Control.ColorRegion;
+using AlraLio.UI.SeriesHolder;
+using AlraLio.UI.SeriesHolder.UI;
 using ColorRegionViewer.UI;
 using ColorRegionViewer.ShiftToExpected;
-using XRite.Utility;
-using XRite.ColorEnumerations;
+using AlraLio.Utility;
+using AlraLio.ColorEnumerations;
 
 #endregion
 
@@ -58,7 +58,7 @@ namespace ColorRegionViewer
 		public event Action ShiftLeftEvent;
 		public event Action ShiftRightEvent;
 		public event Action FindNextDudEvent;
-		public event XRite.Utility.GenericEventHandler eCloseRequestEvent;
+		public event AlraLio.Utility.GenericEventHandler eCloseRequestEvent;
 		public event Action ShiftToExpectedRequest;
 		public event Action SaveRequest;
 		public event Action ExpectedSelectionChanged;
@@ -589,21 +589,21 @@ namespace ColorRegionViewer
 		private void InitializeComponent ()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager (typeof (PnlColorRegionViewer));
-			this.m_cbrRegionExpected = new XRite.UI.Scalable.Control.ColorRegion.ColorRegionSeriesHolderUserControl ();
-			this.m_cbrRegionMeasured = new XRite.UI.Scalable.Control.ColorRegion.ColorRegionSeriesHolderUserControl ();
-			this.m_btnScrollLeft = new XRite.UI.Scalable.Control.BtnMoveLeft ();
-			this.m_btnScrollRight = new XRite.UI.Scalable.Control.BtnMoveRight ();
-			this.m_btnFindDud = new XRite.UI.Scalable.Control.BtnKeyDoubleWidthGray ();
-			this.m_btnShiftToExpected = new XRite.UI.Scalable.Control.BtnKeyDoubleWidthGray ();
-			this.m_btnSave = new XRite.UI.Scalable.Control.BtnKeyDoubleWidthGray ();
+			this.m_cbrRegionExpected = new AlraLio.UI.Scalable.Control.ColorRegion.ColorRegionSeriesHolderUserControl ();
+			this.m_cbrRegionMeasured = new AlraLio.UI.Scalable.Control.ColorRegion.ColorRegionSeriesHolderUserControl ();
+			this.m_btnScrollLeft = new AlraLio.UI.Scalable.Control.BtnMoveLeft ();
+			this.m_btnScrollRight = new AlraLio.UI.Scalable.Control.BtnMoveRight ();
+			this.m_btnFindDud = new AlraLio.UI.Scalable.Control.BtnKeyDoubleWidthGray ();
+			this.m_btnShiftToExpected = new AlraLio.UI.Scalable.Control.BtnKeyDoubleWidthGray ();
+			this.m_btnSave = new AlraLio.UI.Scalable.Control.BtnKeyDoubleWidthGray ();
 			this.m_pnlLABCHExpected = new PnlLABCH ();
-			this.m_lblExpected = new XRite.UI.Scalable.Control.ScalableLabel ();
+			this.m_lblExpected = new AlraLio.UI.Scalable.Control.ScalableLabel ();
 			this.m_pnlLABCHMeasured = new PnlLABCH ();
-			this.m_lblMeasured = new XRite.UI.Scalable.Control.ScalableLabel ();
+			this.m_lblMeasured = new AlraLio.UI.Scalable.Control.ScalableLabel ();
 			this.m_cbrGlobalExpected = new ColorRegionZoomedOutSeriesUserControl ();
 			this.m_cbrGlobalMeasured = new ColorRegionZoomedOutSeriesUserControl ();
-			this.m_lblTarget1 = new XRite.UI.Scalable.Control.ScalableLabel ();
-			this.m_lblMeasured1 = new XRite.UI.Scalable.Control.ScalableLabel ();
+			this.m_lblTarget1 = new AlraLio.UI.Scalable.Control.ScalableLabel ();
+			this.m_lblMeasured1 = new AlraLio.UI.Scalable.Control.ScalableLabel ();
 			this.m_pnlDensityExpected = new PnlDensity ();
 			this.m_pnlDensityMeasured = new PnlDensity ();
 			this.SuspendLayout ();
@@ -617,7 +617,7 @@ namespace ColorRegionViewer
 			this.m_cbrRegionExpected.IsASmallColorBar = false;
 			this.m_cbrRegionExpected.Name = "m_cbrRegionExpected";
 			this.m_cbrRegionExpected.Selected = false;
-			this.m_cbrRegionExpected.eElementSelected += new XRite.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrLogExpected_eElementSelected);
+			this.m_cbrRegionExpected.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrLogExpected_eElementSelected);
 			// 
 			// m_cbrRegionMeasured
 			// 
@@ -628,7 +628,7 @@ namespace ColorRegionViewer
 			this.m_cbrRegionMeasured.IsASmallColorBar = false;
 			this.m_cbrRegionMeasured.Name = "m_cbrRegionMeasured";
 			this.m_cbrRegionMeasured.Selected = false;
-			this.m_cbrRegionMeasured.eElementSelected += new XRite.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrLogMeasured_eElementSelected);
+			this.m_cbrRegionMeasured.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrLogMeasured_eElementSelected);
 			// 
 			// m_btnScrollLeft
 			// 
@@ -643,9 +643,9 @@ namespace ColorRegionViewer
 			this.m_btnScrollLeft.Selected = false;
 			this.m_btnScrollLeft.TextVerticalCentered = true;
 			this.m_btnScrollLeft.TransparentColor = System.Drawing.Color.FromArgb (((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.m_btnScrollLeft.XRiteFontSize = XRite.UI.EFontSize.Normal;
-			this.m_btnScrollLeft.XRiteFontStyle = XRite.UI.EFontStyle.Plain;
-			this.m_btnScrollLeft.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_btnScrollLeft.AlraLioFontSize = AlraLio.UI.EFontSize.Normal;
+			this.m_btnScrollLeft.AlraLioFontStyle = AlraLio.UI.EFontStyle.Plain;
+			this.m_btnScrollLeft.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			this.m_btnScrollLeft.Click += new System.EventHandler (this.FireShiftLeftEvent);
 			// 
 			// m_btnScrollRight
@@ -661,9 +661,9 @@ namespace ColorRegionViewer
 			this.m_btnScrollRight.Selected = false;
 			this.m_btnScrollRight.TextVerticalCentered = true;
 			this.m_btnScrollRight.TransparentColor = System.Drawing.Color.FromArgb (((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.m_btnScrollRight.XRiteFontSize = XRite.UI.EFontSize.Normal;
-			this.m_btnScrollRight.XRiteFontStyle = XRite.UI.EFontStyle.Plain;
-			this.m_btnScrollRight.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_btnScrollRight.AlraLioFontSize = AlraLio.UI.EFontSize.Normal;
+			this.m_btnScrollRight.AlraLioFontStyle = AlraLio.UI.EFontStyle.Plain;
+			this.m_btnScrollRight.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			this.m_btnScrollRight.Click += new System.EventHandler (this.FireShiftRightEvent);
 			// 
 			// m_btnFindDud
@@ -679,9 +679,9 @@ namespace ColorRegionViewer
 			this.m_btnFindDud.Selected = false;
 			this.m_btnFindDud.TextVerticalCentered = true;
 			this.m_btnFindDud.TransparentColor = System.Drawing.Color.FromArgb (((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.m_btnFindDud.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_btnFindDud.XRiteFontStyle = XRite.UI.EFontStyle.Plain;
-			this.m_btnFindDud.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_btnFindDud.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_btnFindDud.AlraLioFontStyle = AlraLio.UI.EFontStyle.Plain;
+			this.m_btnFindDud.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			this.m_btnFindDud.Click += new System.EventHandler (this.FireNextDudEvent);
 			// 
 			// m_btnShiftToExpected
@@ -697,9 +697,9 @@ namespace ColorRegionViewer
 			this.m_btnShiftToExpected.Selected = false;
 			this.m_btnShiftToExpected.TextVerticalCentered = true;
 			this.m_btnShiftToExpected.TransparentColor = System.Drawing.Color.FromArgb (((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.m_btnShiftToExpected.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_btnShiftToExpected.XRiteFontStyle = XRite.UI.EFontStyle.Plain;
-			this.m_btnShiftToExpected.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_btnShiftToExpected.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_btnShiftToExpected.AlraLioFontStyle = AlraLio.UI.EFontStyle.Plain;
+			this.m_btnShiftToExpected.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			this.m_btnShiftToExpected.Click += new System.EventHandler (this.ShiftToExpected_Clicked);
 			// 
 			// m_btnSave
@@ -715,9 +715,9 @@ namespace ColorRegionViewer
 			this.m_btnSave.Selected = false;
 			this.m_btnSave.TextVerticalCentered = true;
 			this.m_btnSave.TransparentColor = System.Drawing.Color.FromArgb (((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.m_btnSave.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_btnSave.XRiteFontStyle = XRite.UI.EFontStyle.Plain;
-			this.m_btnSave.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_btnSave.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_btnSave.AlraLioFontStyle = AlraLio.UI.EFontStyle.Plain;
+			this.m_btnSave.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			this.m_btnSave.Click += new System.EventHandler (this.Save_Clicked);
 			// 
 			// m_pnlLABCHExpected
@@ -738,8 +738,8 @@ namespace ColorRegionViewer
 			this.m_lblExpected.ForeColor = System.Drawing.Color.Black;
 			this.m_lblExpected.Name = "m_lblExpected";
 			this.m_lblExpected.PaintBorder = false;
-			this.m_lblExpected.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblExpected.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_lblExpected.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblExpected.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			// 
 			// m_pnlLABCHMeasured
 			// 
@@ -759,8 +759,8 @@ namespace ColorRegionViewer
 			this.m_lblMeasured.ForeColor = System.Drawing.Color.Black;
 			this.m_lblMeasured.Name = "m_lblMeasured";
 			this.m_lblMeasured.PaintBorder = false;
-			this.m_lblMeasured.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblMeasured.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_lblMeasured.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblMeasured.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			// 
 			// m_cbrGlobalExpected
 			// 
@@ -771,7 +771,7 @@ namespace ColorRegionViewer
 			this.m_cbrGlobalExpected.IsASmallColorBar = false;
 			this.m_cbrGlobalExpected.Name = "m_cbrGlobalExpected";
 			this.m_cbrGlobalExpected.Selected = false;
-			this.m_cbrGlobalExpected.eElementSelected += new XRite.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrGlobalExpected_eElementSelected);
+			this.m_cbrGlobalExpected.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrGlobalExpected_eElementSelected);
 			// 
 			// m_cbrGlobalMeasured
 			// 
@@ -782,7 +782,7 @@ namespace ColorRegionViewer
 			this.m_cbrGlobalMeasured.IsASmallColorBar = false;
 			this.m_cbrGlobalMeasured.Name = "m_cbrGlobalMeasured";
 			this.m_cbrGlobalMeasured.Selected = false;
-			this.m_cbrGlobalMeasured.eElementSelected += new XRite.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrGlobalMeasured_eElementSelected);
+			this.m_cbrGlobalMeasured.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrGlobalMeasured_eElementSelected);
 			// 
 			// m_lblTarget1
 			// 
@@ -793,8 +793,8 @@ namespace ColorRegionViewer
 			this.m_lblTarget1.ForeColor = System.Drawing.Color.Black;
 			this.m_lblTarget1.Name = "m_lblTarget1";
 			this.m_lblTarget1.PaintBorder = false;
-			this.m_lblTarget1.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblTarget1.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_lblTarget1.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblTarget1.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			// 
 			// m_lblMeasured1
 			// 
@@ -805,8 +805,8 @@ namespace ColorRegionViewer
 			this.m_lblMeasured1.ForeColor = System.Drawing.Color.Black;
 			this.m_lblMeasured1.Name = "m_lblMeasured1";
 			this.m_lblMeasured1.PaintBorder = false;
-			this.m_lblMeasured1.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblMeasured1.XRiteFontType = XRite.UI.EFontType.Regular;
+			this.m_lblMeasured1.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblMeasured1.AlraLioFontType = AlraLio.UI.EFontType.Regular;
 			// 
 			// m_pnlDensityExpected
 			// 

@@ -1,19 +1,19 @@
 namespace ColorRegionViewer
 {
-	public class PnlDensity : XRite.UI.Scalable.Control.ScalablePanel
+	public class PnlDensity : AlraLio.UI.Scalable.Control.ScalablePanel
 	{
 		#region Fields
 
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblPatchNumber;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblYValue;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblMValue;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblCValue;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblDontMatter;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblb;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lbla;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblVValue;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblL;
-		private XRite.UI.Scalable.Control.ScalableLabel m_lblPatch;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblPatchNumber;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblYValue;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblMValue;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblCValue;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblDontMatter;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblb;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lbla;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblVValue;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblL;
+		private AlraLio.UI.Scalable.Control.ScalableLabel m_lblPatch;
 
 		#endregion
 
@@ -31,16 +31,16 @@ namespace ColorRegionViewer
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PnlDensity));
-			this.m_lblPatchNumber = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblPatch = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblYValue = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblMValue = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblCValue = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblDontMatter = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblb = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lbla = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblVValue = new XRite.UI.Scalable.Control.ScalableLabel();
-			this.m_lblL = new XRite.UI.Scalable.Control.ScalableLabel();
+			this.m_lblPatchNumber = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblPatch = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblYValue = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblMValue = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblCValue = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblDontMatter = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblb = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lbla = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblVValue = new AlraLio.UI.Scalable.Control.ScalableLabel();
+			this.m_lblL = new AlraLio.UI.Scalable.Control.ScalableLabel();
 			this.SuspendLayout();
 			// 
 			// m_lblPatchNumber
@@ -52,8 +52,8 @@ namespace ColorRegionViewer
 			this.m_lblPatchNumber.ForeColor = System.Drawing.Color.Black;
 			this.m_lblPatchNumber.Name = "m_lblPatchNumber";
 			this.m_lblPatchNumber.PaintBorder = false;
-			this.m_lblPatchNumber.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblPatchNumber.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblPatchNumber.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblPatchNumber.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblPatch
 			// 
@@ -64,8 +64,8 @@ namespace ColorRegionViewer
 			this.m_lblPatch.ForeColor = System.Drawing.Color.Black;
 			this.m_lblPatch.Name = "m_lblPatch";
 			this.m_lblPatch.PaintBorder = false;
-			this.m_lblPatch.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblPatch.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblPatch.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblPatch.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblYValue
 			// 
@@ -76,8 +76,8 @@ namespace ColorRegionViewer
 			this.m_lblYValue.ForeColor = System.Drawing.Color.Black;
 			this.m_lblYValue.Name = "m_lblYValue";
 			this.m_lblYValue.PaintBorder = false;
-			this.m_lblYValue.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblYValue.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblYValue.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblYValue.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblMValue
 			// 
@@ -88,8 +88,8 @@ namespace ColorRegionViewer
 			this.m_lblMValue.ForeColor = System.Drawing.Color.Black;
 			this.m_lblMValue.Name = "m_lblMValue";
 			this.m_lblMValue.PaintBorder = false;
-			this.m_lblMValue.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblMValue.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblMValue.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblMValue.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblCValue
 			// 
@@ -100,8 +100,8 @@ namespace ColorRegionViewer
 			this.m_lblCValue.ForeColor = System.Drawing.Color.Black;
 			this.m_lblCValue.Name = "m_lblCValue";
 			this.m_lblCValue.PaintBorder = false;
-			this.m_lblCValue.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblCValue.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblCValue.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblCValue.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblDontMatter
 			// 
@@ -112,8 +112,8 @@ namespace ColorRegionViewer
 			this.m_lblDontMatter.ForeColor = System.Drawing.Color.Black;
 			this.m_lblDontMatter.Name = "m_lblDontMatter";
 			this.m_lblDontMatter.PaintBorder = false;
-			this.m_lblDontMatter.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblDontMatter.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblDontMatter.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblDontMatter.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblb
 			// 
@@ -124,8 +124,8 @@ namespace ColorRegionViewer
 			this.m_lblb.ForeColor = System.Drawing.Color.Black;
 			this.m_lblb.Name = "m_lblb";
 			this.m_lblb.PaintBorder = false;
-			this.m_lblb.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblb.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblb.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblb.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lbla
 			// 
@@ -136,8 +136,8 @@ namespace ColorRegionViewer
 			this.m_lbla.ForeColor = System.Drawing.Color.Black;
 			this.m_lbla.Name = "m_lbla";
 			this.m_lbla.PaintBorder = false;
-			this.m_lbla.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lbla.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lbla.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lbla.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblVValue
 			// 
@@ -148,8 +148,8 @@ namespace ColorRegionViewer
 			this.m_lblVValue.ForeColor = System.Drawing.Color.Black;
 			this.m_lblVValue.Name = "m_lblVValue";
 			this.m_lblVValue.PaintBorder = false;
-			this.m_lblVValue.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblVValue.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblVValue.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblVValue.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// m_lblL
 			// 
@@ -160,8 +160,8 @@ namespace ColorRegionViewer
 			this.m_lblL.ForeColor = System.Drawing.Color.Black;
 			this.m_lblL.Name = "m_lblL";
 			this.m_lblL.PaintBorder = false;
-			this.m_lblL.XRiteFontSize = XRite.UI.EFontSize.Small;
-			this.m_lblL.XRiteFontType = XRite.UI.EFontType.Book;
+			this.m_lblL.AlraLioFontSize = AlraLio.UI.EFontSize.Small;
+			this.m_lblL.AlraLioFontType = AlraLio.UI.EFontType.Book;
 			// 
 			// PnlDensity
 			// 
@@ -191,7 +191,7 @@ namespace ColorRegionViewer
 		{
 			set
 			{
-				XRite.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblPatchNumber.Text = value.ToString()));
+				AlraLio.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblPatchNumber.Text = value.ToString()));
 			}
 		}
 
@@ -202,7 +202,7 @@ namespace ColorRegionViewer
 		{
 			set
 			{
-				XRite.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblVValue.Text = value.ToString()));
+				AlraLio.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblVValue.Text = value.ToString()));
 			}
 		}
 
@@ -213,7 +213,7 @@ namespace ColorRegionViewer
 		{
 			set
 			{
-				XRite.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblCValue.Text = value.ToString()));
+				AlraLio.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblCValue.Text = value.ToString()));
 			}
 		}
 
@@ -224,7 +224,7 @@ namespace ColorRegionViewer
 		{
 			set
 			{
-				XRite.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblMValue.Text = value.ToString()));
+				AlraLio.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblMValue.Text = value.ToString()));
 			}
 		}
 
@@ -235,7 +235,7 @@ namespace ColorRegionViewer
 		{
 			set
 			{
-				XRite.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblYValue.Text = value.ToString()));
+				AlraLio.Utility.SynchronizedInvokeHelper.ExecuteOnCreateThread(this, new System.Windows.Forms.MethodInvoker(() => m_lblYValue.Text = value.ToString()));
 			}
 		}
 

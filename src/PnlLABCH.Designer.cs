@@ -2,8 +2,8 @@ using System;
 using System.Resources;
 using System.Drawing;
 using System.Windows.Forms;
-using XRite.UI.Scalable;
-using XRite.UI.Scalable.Control;
+using AlraLio.UI.Scalable;
+using AlraLio.UI.Scalable.Control;
 
 namespace ColorRegionViewer
 {
@@ -27,18 +27,18 @@ namespace ColorRegionViewer
         private void InitializeComponent()
         {
             ResourceManager resources = new ResourceManager(typeof(PnlLABCH));
-            this.m_lblL              = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblLValue         = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lbla              = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblb              = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblC              = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblH              = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblaValue         = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblbValue         = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblCValue         = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblHValue         = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblPatch          = new XRite.UI.Scalable.Control.ScalableLabel();
-            this.m_lblPatchNumber    = new XRite.UI.Scalable.Control.ScalableLabel();
+            this.m_lblL              = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblLValue         = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lbla              = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblb              = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblC              = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblH              = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblaValue         = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblbValue         = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblCValue         = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblHValue         = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblPatch          = new AlraLio.UI.Scalable.Control.ScalableLabel();
+            this.m_lblPatchNumber    = new AlraLio.UI.Scalable.Control.ScalableLabel();
             this.SuspendLayout();
             // 
             // m_lblL
@@ -67,8 +67,8 @@ namespace ColorRegionViewer
             this.m_lblL.Text = resources.GetString("m_lblL.Text");
             this.m_lblL.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblL.TextAlign")));
             this.m_lblL.Visible = ((bool)(resources.GetObject("m_lblL.Visible")));
-            this.m_lblL.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblL.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblL.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblL.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblLValue
             // 
@@ -96,8 +96,8 @@ namespace ColorRegionViewer
             this.m_lblLValue.Text = resources.GetString("m_lblLValue.Text");
             this.m_lblLValue.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblLValue.TextAlign")));
             this.m_lblLValue.Visible = ((bool)(resources.GetObject("m_lblLValue.Visible")));
-            this.m_lblLValue.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblLValue.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblLValue.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblLValue.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lbla
             // 
@@ -125,8 +125,8 @@ namespace ColorRegionViewer
             this.m_lbla.Text = resources.GetString("m_lbla.Text");
             this.m_lbla.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lbla.TextAlign")));
             this.m_lbla.Visible = ((bool)(resources.GetObject("m_lbla.Visible")));
-            this.m_lbla.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lbla.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lbla.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lbla.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblb
             // 
@@ -154,8 +154,8 @@ namespace ColorRegionViewer
             this.m_lblb.Text = resources.GetString("m_lblb.Text");
             this.m_lblb.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblb.TextAlign")));
             this.m_lblb.Visible = ((bool)(resources.GetObject("m_lblb.Visible")));
-            this.m_lblb.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblb.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblb.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblb.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblC
             // 
@@ -183,8 +183,8 @@ namespace ColorRegionViewer
             this.m_lblC.Text = resources.GetString("m_lblC.Text");
             this.m_lblC.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblC.TextAlign")));
             this.m_lblC.Visible = ((bool)(resources.GetObject("m_lblC.Visible")));
-            this.m_lblC.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblC.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblC.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblC.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblH
             // 
@@ -212,8 +212,8 @@ namespace ColorRegionViewer
             this.m_lblH.Text = resources.GetString("m_lblH.Text");
             this.m_lblH.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblH.TextAlign")));
             this.m_lblH.Visible = ((bool)(resources.GetObject("m_lblH.Visible")));
-            this.m_lblH.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblH.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblH.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblH.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblaValue
             // 
@@ -241,8 +241,8 @@ namespace ColorRegionViewer
             this.m_lblaValue.Text = resources.GetString("m_lblaValue.Text");
             this.m_lblaValue.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblaValue.TextAlign")));
             this.m_lblaValue.Visible = ((bool)(resources.GetObject("m_lblaValue.Visible")));
-            this.m_lblaValue.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblaValue.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblaValue.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblaValue.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblbValue
             // 
@@ -270,8 +270,8 @@ namespace ColorRegionViewer
             this.m_lblbValue.Text = resources.GetString("m_lblbValue.Text");
             this.m_lblbValue.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblbValue.TextAlign")));
             this.m_lblbValue.Visible = ((bool)(resources.GetObject("m_lblbValue.Visible")));
-            this.m_lblbValue.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblbValue.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblbValue.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblbValue.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblCValue
             // 
@@ -299,8 +299,8 @@ namespace ColorRegionViewer
             this.m_lblCValue.Text = resources.GetString("m_lblCValue.Text");
             this.m_lblCValue.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblCValue.TextAlign")));
             this.m_lblCValue.Visible = ((bool)(resources.GetObject("m_lblCValue.Visible")));
-            this.m_lblCValue.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblCValue.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblCValue.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblCValue.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblHValue
             // 
@@ -328,8 +328,8 @@ namespace ColorRegionViewer
             this.m_lblHValue.Text = resources.GetString("m_lblHValue.Text");
             this.m_lblHValue.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblHValue.TextAlign")));
             this.m_lblHValue.Visible = ((bool)(resources.GetObject("m_lblHValue.Visible")));
-            this.m_lblHValue.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblHValue.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblHValue.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblHValue.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblPatch
             // 
@@ -357,8 +357,8 @@ namespace ColorRegionViewer
             this.m_lblPatch.Text = resources.GetString("m_lblPatch.Text");
             this.m_lblPatch.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblPatch.TextAlign")));
             this.m_lblPatch.Visible = ((bool)(resources.GetObject("m_lblPatch.Visible")));
-            this.m_lblPatch.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblPatch.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblPatch.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblPatch.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // m_lblPatchNumber
             // 
@@ -386,8 +386,8 @@ namespace ColorRegionViewer
             this.m_lblPatchNumber.Text = resources.GetString("m_lblPatchNumber.Text");
             this.m_lblPatchNumber.TextAlign = ((System.Drawing.ContentAlignment)(resources.GetObject("m_lblPatchNumber.TextAlign")));
             this.m_lblPatchNumber.Visible = ((bool)(resources.GetObject("m_lblPatchNumber.Visible")));
-            this.m_lblPatchNumber.XRiteFontSize = XRite.UI.EFontSize.smaller;
-            this.m_lblPatchNumber.XRiteFontType = XRite.UI.EFontType.regular;
+            this.m_lblPatchNumber.AlraLioFontSize = AlraLio.UI.EFontSize.smaller;
+            this.m_lblPatchNumber.AlraLioFontType = AlraLio.UI.EFontType.regular;
             // 
             // PnlLABCH
             // 
