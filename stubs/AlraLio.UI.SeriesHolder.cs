@@ -21,18 +21,19 @@ namespace AlraLio.UI.SeriesHolder.Data
 
 namespace AlraLio.UI.SeriesHolder
 {
-	/// <summary>Selects a window of a fixed width in a list of a fixed count; it starts with no selection.</summary>
+	/// <summary>Selects a window of a fixed width in a list of a fixed count; it starts with the first window.</summary>
 	public class OneStepSelectorBusinessLogic
 	{
 		private readonly int m_iCount;
 		private readonly int m_iWidth;
-		private int m_iStart = -1;
-		private int m_iEnd = -1;
+		private int m_iStart;
+		private int m_iEnd;
 
 		public OneStepSelectorBusinessLogic(int iCount, int iWidth)
 		{
 			m_iCount = iCount;
 			m_iWidth = iWidth;
+			Select(0);
 		}
 
 		/// <summary>Selects iIndex .. iIndex + width - 1, moved back inside the list where it would pass an end.</summary>
