@@ -324,6 +324,8 @@ namespace ColorRegionViewer.Test
 			viewer.SelectedExpectedPatchIndex = 17;
 			Click("m_btnShiftToExpected");
 			Assert.AreSame(colorRegionModifier.CurrentRegion, ShownList("m_cbrRegionMeasured"));
+			// Save commits the previewed shift, not a selection made after it.
+			viewer.SelectedExpectedPatchIndex = 20;
 			Click("m_btnSave");
 
 			Assert.AreEqual(17, recognition.LockPatchIndex);
@@ -332,7 +334,7 @@ namespace ColorRegionViewer.Test
 			Assert.AreEqual(1, closeRequests);
 			Assert.AreSame(model.GetMeasuredColors(), ShownList("m_cbrRegionMeasured"));
 			AssertFirstVisible(15);
-			Assert.AreEqual(17, viewer.SelectedExpectedPatchIndex);
+			Assert.AreEqual(20, viewer.SelectedExpectedPatchIndex);
 			Assert.AreEqual(40, model.GetMeasuredColors().GetArrayList().Count);
 			Assert.IsTrue(ButtonEnabled("m_btnFindDud"));
 		}

@@ -119,14 +119,14 @@ namespace ColorRegionViewer.ShiftToExpected
                 var alignment = m_lockPatchModifier.CurrentAlignment;
 
                 m_deleteSheetModel.DeleteAllSheets();
-                // The selected index is written with X position 0.
-                m_lockPatchModifier.ShiftIndexTo(m_selectedIndex, 0, alignment);
+                // The previewed index is written with X position 0.
+                m_lockPatchModifier.ShiftIndexTo(m_shiftIndexToSave, 0, alignment);
                 _shiftToExpectedUpdater.OnShiftToExpectedSaved();
                 _patchReInitializer.ResetPatchZones();
 
                 // CurrentXOffset is read after the shift, so the log shows the value the modifier
                 // now reports.
-                m_logger.LogEvent(String.Format("Lock Patch Index set to index {0} at X position {1}", m_selectedIndex, m_lockPatchModifier.CurrentXOffset));
+                m_logger.LogEvent(String.Format("Lock Patch Index set to index {0} at X position {1}", m_shiftIndexToSave, m_lockPatchModifier.CurrentXOffset));
 
                 // EnabledChanged fires before closing. Closing goes both to the presenter, through
                 // the event, and to the close requestor.

@@ -133,7 +133,7 @@ namespace ColorRegionViewer.ShiftToExpected.Test
             Expect.Call(shower.PopupYesNoMessageBox("", "")).Return(true).IgnoreArguments();
             Expect.Call(lockPatchModifier.CurrentAlignment).Return(EAlignment.YMinor);
             sheetDeleter.DeleteAllSheets();
-            // Expects index 0 (no selection was made), X position 0, and the alignment read back
+            // Expects index 0 (no shift was previewed), X position 0, and the alignment read back
             // unchanged.
             lockPatchModifier.ShiftIndexTo(0, 0, EAlignment.YMinor);
             _shiftToExpectedUpdaterMock.OnShiftToExpectedSaved();
