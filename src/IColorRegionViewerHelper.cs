@@ -1,4 +1,3 @@
-using System; using static System.Math; using System.Collections.Generic; using System.Collections; using System.Diagnostics;  using Dbg = System.Diagnostics.Debug; using static AlraLio.Diag.LogUtil; using static AlraLio.Diag.Log;   using static AlraLio.L10n.L10nUtil; using static AlraLio.L10n.L10nUtilTyped; 
 using AlraLio.Utility;
 using AlraLio.UI.Scalable;
 using AlraLio.UI.Scalable.Control.ColorRegion;

@@ -1,5 +1,5 @@
 // Stand-in for the AlraLio utility library (events, thread marshalling, maths, logging,
-// application options and the diagnostics/localization helpers), which no registry serves.
+// application options and the string table), which no registry serves.
 using System;
 using System.Windows.Forms;
 
@@ -62,18 +62,6 @@ namespace AlraLio.Utility.Logging
 			Console.WriteLine("{0:yyyy-MM-dd HH:mm:ss} {1}", DateTime.Now, message);
 		}
 	}
-}
-
-namespace AlraLio.Diag
-{
-	public static class LogUtil { }
-	public static class Log { }
-}
-
-namespace AlraLio.L10n
-{
-	public static class L10nUtil { }
-	public static class L10nUtilTyped { }
 }
 
 namespace AlraLio.Localization
