@@ -1,4 +1,3 @@
-using System.Collections;
 using ATSIICore;
 using ATSIICore.Inks;
 using AlraLio.ColorEnumerations;
@@ -29,7 +28,7 @@ namespace ColorRegionViewer
 		{
 			cbSegmentMeasured = m_colorCorrection.CorrectColorData(cbSegmentMeasured, cdExpectedPaper, illumObs, densityStatus, densityOnly);
 
-			cbSegmentMeasured.Sort(m_measuredPatchComparerByPatchNumber as IComparer);
+			cbSegmentMeasured.Sort(m_measuredPatchComparerByPatchNumber);
 
 			//NOTE - It is used as a base to create the measured 
 			m_expectedColors = m_helper.ConvertExpectedToColorRegionWeightedObjectArrayList(cbSegmentExpected, inkWells, cdExpectedPaper, illumObs, densityStatus, calSpaceType);

@@ -235,10 +235,10 @@ namespace ColorRegionViewer
 			// Layout is suspended so the scroll and selection changes are applied together.
 			// ResumeLayout must stay paired with this call.
 			this.SuspendLayout();
-			this.FirstVisibleDetailedPatchViewed = (int)iItemIndex;
+			this.FirstVisibleDetailedPatchViewed = iItemIndex;
 
-			SelectedExpectedPatchIndex = (int)iItemIndex;
-			SelectedMeasuredPatchIndex = (int)iItemIndex;
+			SelectedExpectedPatchIndex = iItemIndex;
+			SelectedMeasuredPatchIndex = iItemIndex;
 
 			m_cbrRegionExpected.Refresh();
 			// The selection is applied again after Refresh, so the selectors end on iItemIndex
