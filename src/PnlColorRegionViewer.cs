@@ -461,7 +461,7 @@ namespace ColorRegionViewer
 				m_measuredBL.Select (value);
 				// Assigning the property raises MeasuredPatchSelectionEvent exactly as a click on
 				// the bar does.
-				m_cbrLogMeasured_eElementSelected ();
+				m_cbrRegionMeasured_eElementSelected ();
 			}
 		}
 
@@ -474,7 +474,7 @@ namespace ColorRegionViewer
 				m_expectedBL.Select (value);
 				// Assigning the property raises ExpectedPatchSelectionEvent and
 				// ExpectedSelectionChanged, the same as a click on the bar.
-				m_cbrLogExpected_eElementSelected ();
+				m_cbrRegionExpected_eElementSelected ();
 			}
 		}
 
@@ -528,7 +528,7 @@ namespace ColorRegionViewer
 		/// both the patch event and ExpectedSelectionChanged; the measured counterpart raises only
 		/// its patch event.
 		/// </summary>
-		void m_cbrLogExpected_eElementSelected ()
+		void m_cbrRegionExpected_eElementSelected ()
 		{
 			Action<int> action1 = ExpectedPatchSelectionEvent;
 			if(null != action1)
@@ -539,7 +539,7 @@ namespace ColorRegionViewer
 			if (null != action2) action2 ();
 		}
 
-		void m_cbrLogMeasured_eElementSelected ()
+		void m_cbrRegionMeasured_eElementSelected ()
 		{
 			Action<int> action = MeasuredPatchSelectionEvent;
 			if(null != action)
@@ -617,7 +617,7 @@ namespace ColorRegionViewer
 			this.m_cbrRegionExpected.IsASmallColorBar = false;
 			this.m_cbrRegionExpected.Name = "m_cbrRegionExpected";
 			this.m_cbrRegionExpected.Selected = false;
-			this.m_cbrRegionExpected.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrLogExpected_eElementSelected);
+			this.m_cbrRegionExpected.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrRegionExpected_eElementSelected);
 			// 
 			// m_cbrRegionMeasured
 			// 
@@ -628,7 +628,7 @@ namespace ColorRegionViewer
 			this.m_cbrRegionMeasured.IsASmallColorBar = false;
 			this.m_cbrRegionMeasured.Name = "m_cbrRegionMeasured";
 			this.m_cbrRegionMeasured.Selected = false;
-			this.m_cbrRegionMeasured.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrLogMeasured_eElementSelected);
+			this.m_cbrRegionMeasured.eElementSelected += new AlraLio.UI.SeriesHolder.UI.SeriesHolderUserControl.ElementSelected (this.m_cbrRegionMeasured_eElementSelected);
 			// 
 			// m_btnScrollLeft
 			// 
